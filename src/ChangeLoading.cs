@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class ChangeLoading : MonoBehaviour
+{
+
+    public void Show(DelegateConstant.OnCompleteHandler complete)
+    {
+
+    }
+
+    public void Close()
+    {
+
+    }
+}
