@@ -75,8 +75,8 @@ public class ClientApp : SingleMono<ClientApp>
         }
     }
 
-    private MagicTavernHelper.LevelState currentLevelState = MagicTavernHelper.LevelState.Levelout;
-    public MagicTavernHelper.LevelState CurrentLevelState
+    private RenveVanHelper.LevelState currentLevelState = RenveVanHelper.LevelState.Levelout;
+    public RenveVanHelper.LevelState CurrentLevelState
     {
         set
         {

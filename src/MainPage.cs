@@ -144,9 +144,9 @@ public class MainPage : MonoBehaviour
         // on.
         tapToStart.enabled = false;
         // Start code 1 marks a start from the first page. Restart reports 3.
-        MagicTavernHelper.LevelStart(1);
+        RenveVanHelper.LevelStart(1);
 
-        SingleMono<ClientApp>.GetInstance().CurrentLevelState = MagicTavernHelper.LevelState.LevelIn;
+        SingleMono<ClientApp>.GetInstance().CurrentLevelState = RenveVanHelper.LevelState.LevelIn;
         SingleMono<ClientApp>.GetInstance().m_kGameControler.InitGame(ClientApp.CurrentLevelID, true);
 
         ShowFirstPanel(false);
@@ -320,8 +320,8 @@ public class MainPage : MonoBehaviour
         }
 
         //埋点关卡退出
-        MagicTavernHelper.LevelEnd(0, 0, 0f);
-        SingleMono<ClientApp>.GetInstance().CurrentLevelState = MagicTavernHelper.LevelState.Levelout;        
+        RenveVanHelper.LevelEnd(0, 0, 0f);
+        SingleMono<ClientApp>.GetInstance().CurrentLevelState = RenveVanHelper.LevelState.Levelout;        
     }
 
     // 关卡重置
@@ -329,8 +329,8 @@ public class MainPage : MonoBehaviour
     {
         Common.PlaySoundEffect("Common:button");
         Common.PlayVibrator(2);
-        MagicTavernHelper.LevelEnd(2, 0, 0f);
-        SingleMono<ClientApp>.GetInstance().CurrentLevelState = MagicTavernHelper.LevelState.Levelout;
+        RenveVanHelper.LevelEnd(2, 0, 0f);
+        SingleMono<ClientApp>.GetInstance().CurrentLevelState = RenveVanHelper.LevelState.Levelout;
 
         while (tranIceIconContent.childCount > 0)
         {
@@ -360,9 +360,9 @@ public class MainPage : MonoBehaviour
                 ShowGamePanel(true);
 
                 // 开始关卡埋点           
-                MagicTavernHelper.LevelStart(3);
+                RenveVanHelper.LevelStart(3);
 
-                SingleMono<ClientApp>.GetInstance().CurrentLevelState = MagicTavernHelper.LevelState.LevelIn;
+                SingleMono<ClientApp>.GetInstance().CurrentLevelState = RenveVanHelper.LevelState.LevelIn;
             });
             // On a false return the level is restarted straight away instead of waiting for the
             // callback.
@@ -374,9 +374,9 @@ public class MainPage : MonoBehaviour
                 ShowGamePanel(true);
 
                 // 开始关卡埋点           
-                MagicTavernHelper.LevelStart(3);
+                RenveVanHelper.LevelStart(3);
 
-                SingleMono<ClientApp>.GetInstance().CurrentLevelState = MagicTavernHelper.LevelState.LevelIn;
+                SingleMono<ClientApp>.GetInstance().CurrentLevelState = RenveVanHelper.LevelState.LevelIn;
             }
         }
         else
@@ -387,9 +387,9 @@ public class MainPage : MonoBehaviour
             ShowGamePanel(true);
 
             // 开始关卡埋点           
-            MagicTavernHelper.LevelStart(3);
+            RenveVanHelper.LevelStart(3);
 
-            SingleMono<ClientApp>.GetInstance().CurrentLevelState = MagicTavernHelper.LevelState.LevelIn;
+            SingleMono<ClientApp>.GetInstance().CurrentLevelState = RenveVanHelper.LevelState.LevelIn;
         }
     }
 
