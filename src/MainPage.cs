@@ -113,6 +113,10 @@ public class MainPage : MonoBehaviour
         voiceBtn.onClick.AddListener(VoiceCallback); // 音效按钮
         yinSiBtn.onClick.AddListener(YinSiCallback); // 隐私按钮
         UT_Helper.SetActive(openDeBugBtn.gameObject, false);// 调试模式按钮
+        openDeBugBtn.onClick.AddListener(OpenDebugCallback);
+        changeLevelBtn.onClick.AddListener(ChangeLevelCallback);
+        clearDataBtn.onClick.AddListener(ClearDataCallback);
+        closeDebugPageBtn.onClick.AddListener(CloseDebugCallback);
 
         tuJianBtn.onClick.AddListener(TuJianCallback); // 图鉴按钮
 
@@ -233,6 +237,7 @@ public class MainPage : MonoBehaviour
     // 开启调试模式
     private void OpenDebugCallback()
     {
+        UT_Helper.SetActive(debugPageGo, true);
     }
 
     // 跳转到指定关卡
