@@ -26,8 +26,7 @@ public static class WJSound2D
     {
         StandInEngine.Resetting += () =>
         {
-            effects.Clear();
-            nextId = 0;
+            effects.Clear(); // ids keep counting, so an id kept from before a reset names no new effect
             BackgroundMusic = null;
         };
     }
