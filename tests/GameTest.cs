@@ -38,6 +38,14 @@ public abstract class GameTest : IDisposable
         StandInEngine.Run(1f);
     }
 
+    /// <summary>Starts the game and taps through the first page to the level's cones.</summary>
+    protected void StartPlaying()
+    {
+        StartGame();
+        Do("tap tapToStart");
+        Run(2f);
+    }
+
     /// <summary>Quits and starts the game again on the same data folder.</summary>
     protected void RestartGame()
     {

@@ -25,9 +25,7 @@ public class JobTests : GameTest
     [Fact]
     public void ALevelPlayedRightScoresFullMarks()
     {
-        StartGame();
-        Do("tap tapToStart");
-        Run(2f);
+        StartPlaying();
         PlayRight();
 
         Assert.Equal("100%", TextOf("imageRateOfAccureacyText"));
@@ -40,9 +38,7 @@ public class JobTests : GameTest
     [Fact]
     public void ALevelPlayedWrongScoresWhatTheComparisonGives()
     {
-        StartGame();
-        Do("tap tapToStart");
-        Run(2f);
+        StartPlaying();
         LevelDataInfo data = Level(1);
         Do("tap " + ConeOtherThan(data.danTongList[0]));
         Run(1.5f);
@@ -61,9 +57,7 @@ public class JobTests : GameTest
     [Fact]
     public void ContinueAfterAFirstClearGoesThroughProgressCollectAndTheBook()
     {
-        StartGame();
-        Do("tap tapToStart");
-        Run(2f);
+        StartPlaying();
         PlayRight();
 
         Do("tap continueBtn");
@@ -89,9 +83,7 @@ public class JobTests : GameTest
     public void ContinueAfterReplayingAnOlderLevelGoesStraightOn()
     {
         ClientApp.UnlockedMaxLevel = 3;
-        StartGame();
-        Do("tap tapToStart");
-        Run(2f);
+        StartPlaying();
         PlayRight();
 
         Do("tap continueBtn");
@@ -104,9 +96,7 @@ public class JobTests : GameTest
     [Fact]
     public void RestartFromTheFinishPanelReplaysTheLevel()
     {
-        StartGame();
-        Do("tap tapToStart");
-        Run(2f);
+        StartPlaying();
         PlayRight();
 
         Do("tap restartBtn");
@@ -149,9 +139,7 @@ public class JobTests : GameTest
     [Fact]
     public void BackReturnsToTheFirstPageAndRebuildsTheLevel()
     {
-        StartGame();
-        Do("tap tapToStart");
-        Run(2f);
+        StartPlaying();
         Do("tap " + ConeWith(Level(1).danTongList[0]));
         Run(1f);
         Do("tap backBtn");

@@ -155,9 +155,7 @@ public class RuleTests : GameTest
     public void CompareTwoIceCreamTakesConeToppingAndCappedColourShare()
     {
         ClientApp.CurrentLevelID = 4;
-        StartGame();
-        Do("tap tapToStart");
-        Run(2f);
+        StartPlaying();
         LevelDataInfo data = Level(4);
         Do("tap " + ConeOtherThan(data.danTongList[0]));
         Run(1.5f);
@@ -175,9 +173,7 @@ public class RuleTests : GameTest
     [Fact]
     public void ShortPoursArePaddedButNotScored()
     {
-        StartGame();
-        Do("tap tapToStart");
-        Run(2f);
+        StartPlaying();
         LevelDataInfo data = Level(1);
         Do("tap " + ConeWith(data.danTongList[0]));
         Run(1.5f);
@@ -194,9 +190,7 @@ public class RuleTests : GameTest
     [Fact]
     public void IdenticalChoicesShowOnlyTheMiddleButton()
     {
-        StartGame();
-        Do("tap tapToStart");
-        Run(2f);
+        StartPlaying();
         LevelDataInfo data = Level(1);
         int cone = data.danTongList[0], colour = data.icecreamList[0], topping = data.tangLiList[0];
         Game.danTongHandle01.CreateDanTongModel(cone, 0);

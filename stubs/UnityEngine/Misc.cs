@@ -62,7 +62,6 @@ namespace UnityEngine
     public enum NetworkReachability
     {
         NotReachable,
-        ReachableViaCarrierDataNetwork,
         ReachableViaLocalAreaNetwork,
     }
 
@@ -99,13 +98,8 @@ namespace UnityEngine
 
     public enum SystemLanguage
     {
-        Chinese,
         English,
-        Japanese,
-        Korean,
         ChineseSimplified,
-        ChineseTraditional,
-        Unknown,
     }
 
     public class Camera : Behaviour

@@ -374,8 +374,6 @@ namespace UnityEngine
             return c;
         }
 
-        public void StopAllCoroutines() { StandInEngine.StopCoroutines(this); }
-
         public void Invoke(string methodName, float time) { StandInEngine.invokes.Add(new StandInEngine.Invocation { target = this, method = methodName, due = Time.time + time }); }
 
         public void CancelInvoke() { StandInEngine.invokes.RemoveAll(i => i.target == (object)this); }
