@@ -86,17 +86,21 @@ public abstract class GameTest : IDisposable
     protected static void PlayRight()
     {
         LevelDataInfo data = Level(ClientApp.CurrentLevelID);
-        Do("tap " + ConeWith(data.danTongList[0]));
+        // A new rope starts on the last point of the one before; the last colour is held on until the cap.
+        var pours = data.iceCreamColorInfoList.Select((segment, i) => (ColourWith(segment.materialColorID),
+            segment.endID - segment.startID + 1 + (i > 0 ? 1 : 0) + (i == data.iceCreamColorInfoList.Count - 1 ? 2 : 0)));
+        Play(ConeWith(data.danTongList[0]), pours.ToArray(), ToppingWith(data.tangLiList[0]));
+    }
+
+    /// <summary>From the game page: tap the cone, hold each colour for its frames, tap the topping, up to the finish panel's buttons.</summary>
+    protected static void Play(string cone, (string colour, int frames)[] pours, string topping)
+    {
+        Do("tap " + cone);
         Run(1.5f);
-        for (int i = 0; i < data.iceCreamColorInfoList.Count; i++)
-        {
-            IceCreamColorInfo segment = data.iceCreamColorInfoList[i];
-            // A new rope starts on the last point of the one before; the last colour is held on until the cap.
-            int frames = segment.endID - segment.startID + 1 + (i > 0 ? 1 : 0) + (i == data.iceCreamColorInfoList.Count - 1 ? 2 : 0);
-            Hold(ColourWith(segment.materialColorID), frames);
-        }
+        foreach (var pour in pours)
+            Hold(pour.colour, pour.frames);
         Run(1.5f);
-        Do("tap " + ToppingWith(data.tangLiList[0]));
+        Do("tap " + topping);
         Run(8f);
     }
 }

@@ -40,13 +40,8 @@ public class JobTests : GameTest
     {
         StartPlaying();
         LevelDataInfo data = Level(1);
-        Do("tap " + ConeOtherThan(data.danTongList[0]));
-        Run(1.5f);
-        Hold(ColourWith(data.icecreamList[0]), 9);
-        Hold(ColourWith(data.icecreamList[1]), 8);
-        Run(1.5f);
-        Do("tap " + ToppingWith(data.tangLiList[0]));
-        Run(8f);
+        Play(ConeOtherThan(data.danTongList[0]), new[] { (ColourWith(data.icecreamList[0]), 9), (ColourWith(data.icecreamList[1]), 8) },
+            ToppingWith(data.tangLiList[0]));
 
         int score = Game.CompareTwoIceCream();
         Assert.InRange(score, 61, 85);

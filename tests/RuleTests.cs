@@ -157,12 +157,8 @@ public class RuleTests : GameTest
         ClientApp.CurrentLevelID = 4;
         StartPlaying();
         LevelDataInfo data = Level(4);
-        Do("tap " + ConeOtherThan(data.danTongList[0]));
-        Run(1.5f);
-        Hold(ColourWith(data.icecreamList[0]), data.allPointList.Count + 2);
-        Run(1.5f);
-        Do("tap " + ToppingWith(data.tangLiList[1]));
-        Run(8f);
+        Play(ConeOtherThan(data.danTongList[0]), new[] { (ColourWith(data.icecreamList[0]), data.allPointList.Count + 2) },
+            ToppingWith(data.tangLiList[1]));
 
         IceCreamColorInfo first = data.iceCreamColorInfoList[0];
         int share = (int)(60 * ((float)(first.endID - first.startID + 1) / data.allPointList.Count));
