@@ -98,7 +98,6 @@ namespace UnityEngine
 
     public enum SystemLanguage
     {
-        English,
         ChineseSimplified,
     }
 

@@ -32,15 +32,7 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            GameObject go = original as GameObject;
-            Component comp = original as Component;
-            if (go == null && comp == null)
-            {
-                Object copy = (Object)original.MemberwiseClone();
-                copy.name = original.name + "(Clone)";
-                return (T)copy;
-            }
-            GameObject source = go ?? comp.gameObject;
+            GameObject source = (GameObject)(Object)original;
             var map = new Dictionary<Object, Object>();
             GameObject clone = source.CloneTree(null, map);
             clone.name = source.name + "(Clone)";
@@ -48,7 +40,7 @@ namespace UnityEngine
                 if (copy is Component)
                     RemapFields((Component)copy, map);
             clone.AwakeActive();
-            return go != null ? (T)(Object)clone : (T)map[comp];
+            return (T)(Object)clone;
         }
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
@@ -97,8 +89,6 @@ namespace UnityEngine
 
         public static bool operator !=(Object a, Object b) { return !(a == b); }
 
-        public static implicit operator bool(Object o) { return !IsNull(o); }
-
         public override bool Equals(object other) { return other is Object ? this == (Object)other : other == null && IsNull(this); }
 
         public override int GetHashCode() { return System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(this); }
@@ -133,7 +123,6 @@ namespace UnityEngine
         public Transform transform { get { return tf; } }
         public string tag = "Untagged";
         public int layer;
-        public GameObject gameObject { get { return this; } }
 
         public bool activeSelf { get { return active; } }
 
@@ -312,10 +301,7 @@ namespace UnityEngine
         public string tag { get { return go.tag; } set { go.tag = value; } }
 
         public T GetComponent<T>() { return go.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return go.GetComponent(type); }
-        public T[] GetComponents<T>() { return go.GetComponents<T>(); }
         public T[] GetComponentsInChildren<T>() { return go.GetComponentsInChildren<T>(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive) { return go.GetComponentsInChildren<T>(includeInactive); }
 
         internal virtual void DoAwake() { awoken = true; }
 

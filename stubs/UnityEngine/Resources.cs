@@ -195,8 +195,6 @@ namespace UnityEngine
 
     public class Material : Object { }
 
-    public class Texture : Object { }
-
     /// <summary>A placeholder clip: one second of silence.</summary>
     public class AudioClip : Object
     {

@@ -7,9 +7,7 @@ using UnityEngine;
 
 public enum WJMobileImpactFeedbackStyle
 {
-    UIImpactFeedbackStyleLight,
-    UIImpactFeedbackStyleMedium,
-    UIImpactFeedbackStyleHeavy
+    UIImpactFeedbackStyleLight
 }
 
 public static class WJUtils
@@ -18,7 +16,6 @@ public static class WJUtils
     public static bool StandInIPad;
     public static bool StandInIphoneXSeries;
     public static bool StandInInterstitialReady = true;
-    public static bool StandInRewardVideoReady = true;
     public static bool StandInRewardUnlocks = true;
 
     public static event Action onInterstitialStart;
@@ -40,7 +37,6 @@ public static class WJUtils
             StandInIPad = false;
             StandInIphoneXSeries = false;
             StandInInterstitialReady = true;
-            StandInRewardVideoReady = true;
             StandInRewardUnlocks = true;
             onInterstitialStart = null;
             onInterstitialStop = null;
@@ -94,7 +90,7 @@ public static class WJUtils
         });
     }
 
-    public static bool IsGetFreeRewardVideoReady(bool flag, string key) { return StandInRewardVideoReady; }
+    public static bool IsGetFreeRewardVideoReady(bool flag, string key) { return true; }
 
     /// <summary>Starts at once; on the next frame unlocks key (unless StandInRewardUnlocks is false) and closes.</summary>
     public static void PlayGetFreeRewardVideo(string key, bool flag)
