@@ -46,7 +46,7 @@ namespace UnityEngine
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             T copy = Instantiate(original);
-            Transform t = copy is GameObject ? ((GameObject)(Object)copy).transform : ((Component)(Object)copy).transform;
+            Transform t = ((GameObject)(Object)copy).transform;
             t.position = position;
             t.rotation = rotation;
             return copy;
