@@ -530,6 +530,7 @@ public class MainPage : MonoBehaviour
         // The restart button is always hidden first and only reappears 3s after the page is shown.
         UT_Helper.SetActive(restartBtn.gameObject, false);
         UT_Helper.SetActive(gamePageGo, isShow);
+        CancelInvoke("ShowRestartBtn");
         if (isShow)
         {
             // Invoke calls the method by name, so renaming ShowRestartBtn breaks this silently.

@@ -363,6 +363,8 @@ namespace UnityEngine
         public void Invoke(string methodName, float time) { StandInEngine.invokes.Add(new StandInEngine.Invocation { target = this, method = methodName, due = Time.time + time }); }
 
         public void CancelInvoke() { StandInEngine.invokes.RemoveAll(i => i.target == (object)this); }
+
+        public void CancelInvoke(string methodName) { StandInEngine.invokes.RemoveAll(i => i.target == (object)this && i.method == methodName); }
     }
 
     public sealed class Coroutine
