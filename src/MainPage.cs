@@ -450,6 +450,8 @@ public class MainPage : MonoBehaviour
         {
             imageHeadIcon.sprite = UGUIAtlas.GetSprite(UGUIAtlas.AtlasType.Game, headPic);
         }
+        // Drops the start bubble's pending delayed shrink, which would otherwise hide this one.
+        textContentGo.transform.DOKill();
         levelFinishText.text = showText;
         levelFinishText.GetComponent<RectTransform>().sizeDelta = new Vector2(levelFinishText.preferredWidth, 80);
         rectTranHeadImage02.sizeDelta = new Vector2(170 + levelFinishText.preferredWidth, 111);
@@ -510,7 +512,7 @@ public class MainPage : MonoBehaviour
         {
             tapToStart.enabled = true;
             UT_Helper.SetActive(firstPageGo, isShow);
-            tranMainIcon.DOScale(1.0f, 0.5f).SetEase(Ease.OutBack);
+            tranMainIcon.DOScale(WJUtils.IsIPad() ? 0.9f : 1.0f, 0.5f).SetEase(Ease.OutBack);
         }
         else
         {
