@@ -49,7 +49,7 @@ public class GameFinishPanel : MonoBehaviour
         // lower a higher cap.
         ClientApp.UnlockedMaxLevel = ClientApp.CurrentLevelID + 1;
         ClientApp.GetInstance().AddNewUnLockedIcecream(ClientApp.CurrentLevelID);
-        EventTrackingHelper.TrackLevelAchievedEvent(ClientApp.CurrentLevelID + 1000);
+        EventTrackingHelper.TrackLevelAchievedEvent(ClientApp.CurrentLevelID + ClientApp.MT_LEVEL_BASE);
         continueBtn.onClick.AddListener(ContinueBtnCallback);
         restartBtn.onClick.AddListener(RestartLevelCallback);
         StartCoroutine(ShowSuccessEffect());
