@@ -20,7 +20,7 @@ public class AdsManager : MonoBehaviour
 			Debug.Log("网络不畅");
 			RenveVanHelper.TrackADS(false, "interstitial", 3, (int)AdsManager.m_InsertType, RenveVanHelper.ADS_FAILED.NetworkNotReachable);
 		}
-		else if ((DateTime.Now - AdsManager.lastShowAdsTime).TotalSeconds < (double)AdsManager.ADS_CD_INSERT)
+		else if ((DateTime.Now - AdsManager.lastShowAdsTime).TotalSeconds < AdsManager.ADS_CD_INSERT)
 		{
 			Debug.Log("播放广告过于频繁");
 			RenveVanHelper.TrackADS(false, "interstitial", 3, (int)AdsManager.m_InsertType, RenveVanHelper.ADS_FAILED.Cooldown);

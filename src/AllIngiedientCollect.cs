@@ -27,7 +27,7 @@ public class AllIngiedientCollect : MonoBehaviour
 		}
 		textProgressValue.text = icecreamCollectCount + "/" + unlockedIcecreamCount;
 		// The bar is scaled along x to the collected fraction, e.g. 3 of 8 gives 0.375.
-		float iconImageScale = (float)icecreamCollectCount / (float)unlockedIcecreamCount;
+		float iconImageScale = (float)icecreamCollectCount / unlockedIcecreamCount;
 		tranProgressIcon.localScale = new Vector3(iconImageScale, 1, 1);
 
 		var totalCount = SingleMono<ClientApp>.GetInstance().m_kUnLockedIcecreamDic.Count % 4 == 0 ?

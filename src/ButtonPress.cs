@@ -37,7 +37,7 @@ public class ButtonPress : MonoBehaviour,IPointerDownHandler, IPointerUpHandler
 				m_kIsLongPress = true;
 
 				if (ButtonPressCallback != null)
-					ButtonPressCallback((object)m_kPressPosition);
+					ButtonPressCallback(m_kPressPosition);
 			}
 		}
 	}

@@ -50,7 +50,7 @@ public class IconTemplate
             // Appending ":" to each stored key before the prefix test makes matching stop at whole
             // segments. Lis(1) builds "1:", which matches key "1" ("1:") but not "10" ("10:") or
             // "100" ("100:"). Without the colon, "1" would also pick up every key starting with 1.
-            if ((pair.Key.ToString() + ":").StartsWith(str)) ret.Add(pair.Value);
+            if ((pair.Key + ":").StartsWith(str)) ret.Add(pair.Value);
         }
 
         return ret;

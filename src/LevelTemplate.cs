@@ -77,7 +77,7 @@ public class LevelTemplate
 			// matching a longer one. Lis("1") builds the prefix "1:"; key "1" becomes "1:" and
 			// matches, while key "10" becomes "10:" and does not. Without the colon, "1" would
 			// also pick up 10 to 19 and 100.
-			if ((keyValuePair.Key.ToString() + ":").StartsWith(text))
+			if ((keyValuePair.Key + ":").StartsWith(text))
 			{
 				list.Add(keyValuePair.Value);
 			}

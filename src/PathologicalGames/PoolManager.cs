@@ -34,7 +34,7 @@ namespace PathologicalGames
             // only the last one's returned object is used.
             return InstantiateDelegates != null ?
                 InstantiateDelegates(prefab, pos, rot) :
-                (GameObject)Object.Instantiate(prefab, pos, rot);
+                Object.Instantiate(prefab, pos, rot);
         }
 
         /// <summary>
