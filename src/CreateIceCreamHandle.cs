@@ -11,14 +11,8 @@ public class CreateIceCreamHandle : MonoBehaviour
 	{
 		this.iceCreamID = id;
 		this.iceCreamIndex = index;
-		this.buttomSimpleName = ColorTemplate.Tem(new object[]
-		{
-			id
-		}).buttonResources;
-		this.iceCreamMaterial = Resources.Load<Material>("Materials/" + ColorTemplate.Tem(new object[]
-		{
-			id
-		}).resources);
+		this.buttomSimpleName = ColorTemplate.Tem(id).buttonResources;
+		this.iceCreamMaterial = Resources.Load<Material>("Materials/" + ColorTemplate.Tem(id).resources);
 		// DestroyImmediate empties the children at once, so the loop ends and the button can be
 		// rebuilt repeatedly.
 		while (base.transform.childCount > 0)

@@ -11,10 +11,7 @@ public class DanTongHandle : MonoBehaviour
 	{
 		this.danTongID = id;
 		// Tem returns null for an unknown id, which makes this line throw.
-		this.danTongName = TubeTemplate.Tem(new object[]
-		{
-			id
-		}).resources;
+		this.danTongName = TubeTemplate.Tem(id).resources;
 		this.danTongIndex = index;
 		while (base.transform.childCount > 0)
 		{

@@ -10,10 +10,7 @@ public class TangLiHandle : MonoBehaviour
 	{
 		this.tangLiID = id;
 		// Tem returns null for an unknown id, which makes this line throw.
-		string tangWanName = SugarTemplate.Tem(new object[]
-		{
-			id
-		}).tangwanResources;
+		string tangWanName = SugarTemplate.Tem(id).tangwanResources;
 		this.tangLiIndex = index;
 		while (base.transform.childCount > 0)
 		{
