@@ -21,7 +21,7 @@ public class Triangulate
     }
     // Call this function to return an array of verts indices.
     // order will be in reverse order.
-    public static int[] Edge(Vector3[] _shape)
+    public static int[] GetTriangles(Vector3[] _shape)
     {
         // Area and Snip read the static shape rather than a parameter, so it must be assigned
         // before either is called.
@@ -44,18 +44,18 @@ public class Triangulate
         // we want a counter-clockwise polygon in V 
         if (Area() > 0)
         {
-            for (int v = 0; v < n; v++)
+            for (int i = 0; i < n; i++)
             {
-                V[v] = v;
+                V[i] = i;
             }
         }
         else
         {
-            for (int v = 0; v < n; v++)
+            for (int i = 0; i < n; i++)
             {
                 // Reverses a clockwise input so V runs counter-clockwise, e.g. n = 4 gives V = 3,
                 // 2, 1, 0.
-                V[v] = (n - 1) - v;
+                V[i] = (n - 1) - i;
             }
         }
 
@@ -66,7 +66,7 @@ public class Triangulate
 
         int m = 0;
         // Starting at nv - 1 makes the first candidate corner (nv - 1, 0, 1).
-        int crossOverHolder = nv - 1;
+        int v = nv - 1;
         // start removing verts in order
         while (nv > 2)
         {
@@ -75,30 +75,30 @@ public class Triangulate
                 return indicesList.ToArray();
 
             // crossover m back to first vert
-            int u = crossOverHolder;
+            int u = v;
 
             if (nv <= u)
                 u = 0;
 
             // next
-            crossOverHolder = u + 1;
+            v = u + 1;
 
-            if (nv <= crossOverHolder)
-                crossOverHolder = 0;
+            if (nv <= v)
+                v = 0;
 
-            int w = crossOverHolder + 1;
+            int w = v + 1;
 
             if (nv <= w)
                 w = 0;
 
-            if (Snip(u, crossOverHolder, w, nv, V))
+            if (Snip(u, v, w, nv, V))
             {
                 // add the indices of this triangle's verts in the 
                 // final tri list returned
                 // Reversed order because it was easier/quicker 
-                // to find The Edge
+                // to find the ear
                 int a = V[u];
-                int b = V[crossOverHolder];
+                int b = V[v];
                 int c = V[w];
                 indicesList.Add(a);
                 indicesList.Add(b);
@@ -107,10 +107,10 @@ public class Triangulate
                 ++m;
 
                 // remove v
-                int s = crossOverHolder;
+                int s = v;
                 // Shifts the tail left to drop only the ear's middle vertex; u and w stay for
                 // later ears.
-                for (int t = crossOverHolder + 1; t < nv; t++)
+                for (int t = v + 1; t < nv; t++)
                 {
                     V[s] = V[t];
                     ++s;
@@ -139,12 +139,12 @@ public class Triangulate
         int n = shape.Length;
         float A = 0.0f;
 
-        int startingIndex = n - 1;
+        int p = n - 1;
 
-        for (int p = 0; p < n; startingIndex = p++)
+        for (int q = 0; q < n; p = q++)
         {
-            Vector3 pval = shape[startingIndex];
-            Vector3 qval = shape[p];
+            Vector3 pval = shape[p];
+            Vector3 qval = shape[q];
 
             A += pval.x * qval.y - qval.x * pval.y;
         }
@@ -184,7 +184,7 @@ public class Triangulate
 
 
     // Snip the next triangle available in V,
-    // by removing it from V and adding it to the indices of The Edge
+    // by removing it from V and adding it to the indices
     // to return
     static bool Snip(int u, int v, int w, int n, int[] V)
     {
@@ -200,7 +200,7 @@ public class Triangulate
 
         // we need to check that all the other verts are 
         // outside of this triangle. If so we have a triangle 
-        // The Edge or not
+        // ear or not
         for (int p = 0; p < n; p++)
         {
             if ((p == u) || (p == v) || (p == w))

@@ -247,12 +247,12 @@ public class RuleTests : GameTest
     public void TriangulateSplitsPolygonsIntoTriangles()
     {
         var square = new[] { new Vector3(0, 0, 0), new Vector3(1, 0, 0), new Vector3(1, 1, 0), new Vector3(0, 1, 0) };
-        int[] tris = Triangulate.Edge(square);
+        int[] tris = Triangulate.GetTriangles(square);
         Assert.Equal(6, tris.Length);
         Assert.Equal(1f, Area(square, tris), 4);
         Vector3[] clockwise = square.Reverse().ToArray();
-        Assert.Equal(1f, Area(clockwise, Triangulate.Edge(clockwise)), 4);
-        Assert.Empty(Triangulate.Edge(new[] { Vector3.zero, Vector3.one }));
+        Assert.Equal(1f, Area(clockwise, Triangulate.GetTriangles(clockwise)), 4);
+        Assert.Empty(Triangulate.GetTriangles(new[] { Vector3.zero, Vector3.one }));
     }
 
     static IceCreamLockProgress Progress(int level)
