@@ -118,8 +118,8 @@ public class AdsManager : MonoBehaviour
 	{
 		RenveVanHelper.endAdsTime = DateTime.Now;
 		// Success is judged by whether the lock key got unlocked, not by the rewarded argument.
-		bool flag = WJUtils.IsGetFreeUnlocked(getFreeLockKey);
-		if (flag)
+		bool isUnlocked = WJUtils.IsGetFreeUnlocked(getFreeLockKey);
+		if (isUnlocked)
 		{
 			RenveVanHelper.TrackADS(true, "rewardedVideo", 2, (int)AdsManager.m_RewardVideoType, RenveVanHelper.ADS_FAILED.None);
 		}
@@ -129,7 +129,7 @@ public class AdsManager : MonoBehaviour
 		}
 		if (AdsManager.RewardCloseHandle != null)
 		{
-			AdsManager.RewardCloseHandle(flag);
+			AdsManager.RewardCloseHandle(isUnlocked);
 		}
 		AdsManager.RewardCloseHandle = null;
 		AdsManager.IsPlayingFreeRewardVideo = false;

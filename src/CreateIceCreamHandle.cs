@@ -20,18 +20,18 @@ public class CreateIceCreamHandle : MonoBehaviour
 			UnityEngine.Object.DestroyImmediate(base.transform.GetChild(0).gameObject);
 		}
 		this.buttonUpGo = ResourcesManage.LoadPrefab("Ting/Prefabs/chuliao/" + this.buttomSimpleName + "01", base.transform, Vector3.zero, Vector3.zero, Vector3.one);
-		Transform[] componentsInChildren = this.buttonUpGo.GetComponentsInChildren<Transform>();
-		for (int i = 0; i < componentsInChildren.Length; i++)
+		Transform[] buttonUpChildren = this.buttonUpGo.GetComponentsInChildren<Transform>();
+		for (int i = 0; i < buttonUpChildren.Length; i++)
 		{
 			// Layer 8 is set on every child so raycasts and mouse events treat the whole model
 			// alike.
-			componentsInChildren[i].gameObject.layer = 8;
+			buttonUpChildren[i].gameObject.layer = 8;
 		}
 		this.buttonDownGo = ResourcesManage.LoadPrefab("Ting/Prefabs/chuliao/" + this.buttomSimpleName + "02", base.transform, Vector3.zero, Vector3.zero, Vector3.one);
-		Transform[] componentsInChildren2 = this.buttonDownGo.GetComponentsInChildren<Transform>();
-		for (int j = 0; j < componentsInChildren2.Length; j++)
+		Transform[] buttonDownChildren = this.buttonDownGo.GetComponentsInChildren<Transform>();
+		for (int j = 0; j < buttonDownChildren.Length; j++)
 		{
-			componentsInChildren2[j].gameObject.layer = 8;
+			buttonDownChildren[j].gameObject.layer = 8;
 		}
 		// Starts with the up model shown and the down model hidden.
 		this.SetButtonModelState(false);

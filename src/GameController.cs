@@ -1248,7 +1248,7 @@ public class GameController : SingleMono<GameController>
     {
         // The score starts at 100. A wrong cone and a wrong topping each take 20, and colour
         // mismatch takes up to 60, so the result runs from 0 to 100.
-        int baseScore = tangLiCount;
+        int baseScore = BASE_SCORE;
         // Only the first entry of each level list counts as the correct choice. The other two
         // entries serve as decoys.
         bool isDanTong = saveLevel.danTongList[0] == currentSelectDantongID;
@@ -1279,10 +1279,10 @@ public class GameController : SingleMono<GameController>
         // with the right cone and topping scores 100.
         if (currentLevelAllPointInfo.Count != sameColorCount)
         {
-            float scaleBufu = (float)sameColorCount / currentLevelAllPointInfo.Count;
+            float sameColorRatio = (float)sameColorCount / currentLevelAllPointInfo.Count;
             // The colour penalty scales the 60 colour points by the matched share. With 50 sample
             // points and 40 matched, the ratio is 0.8 and the penalty is 60 - 48 = 12.
-            baseScore -= 60 - (int)(60 * scaleBufu);
+            baseScore -= 60 - (int)(60 * sameColorRatio);
         }
 
         return baseScore;
@@ -1394,7 +1394,7 @@ public class GameController : SingleMono<GameController>
 	/// <summary>
 	/// 基础分数
 	/// </summary>
-	private const int tangLiCount = 100;
+	private const int BASE_SCORE = 100;
 
 	/// <summary>
 	/// 关卡路径

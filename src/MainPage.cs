@@ -293,10 +293,10 @@ public class MainPage : MonoBehaviour
         Common.PlaySoundEffect("Common:button");
         Common.PlayVibrator(2);
 
-        AllIngiedientCollect go = ResourcesManage.LoadPrefab<AllIngiedientCollect>("Prefab/UI/AllIngiedientCollect", SceneConstant.UIContainer.transform, Vector3.zero, Vector3.zero, Vector3.zero);
-        go.SetPanelOpenType(true);
+        AllIngiedientCollect allIngiedientCollectUI = ResourcesManage.LoadPrefab<AllIngiedientCollect>("Prefab/UI/AllIngiedientCollect", SceneConstant.UIContainer.transform, Vector3.zero, Vector3.zero, Vector3.zero);
+        allIngiedientCollectUI.SetPanelOpenType(true);
 
-        go.transform.DOScale(1.0f, 0.25f).SetEase(Ease.Linear);
+        allIngiedientCollectUI.transform.DOScale(1.0f, 0.25f).SetEase(Ease.Linear);
     }
 
     // 返回到第一界面
@@ -356,7 +356,7 @@ public class MainPage : MonoBehaviour
         if (ClientApp.IsCanPlayAds())
         {
             // With an ad, the level is rebuilt only after the ad callback runs.
-            bool isComplied = AdsManager.ShowInterstitialAds(AdsManager.EInserType.ResetButton, () =>
+            bool hasAds = AdsManager.ShowInterstitialAds(AdsManager.EInserType.ResetButton, () =>
             {
                 Debug.Log("播放插屏广告完成");
                 SingleMono<ClientApp>.GetInstance().m_kGameControler.InitGame(ClientApp.CurrentLevelID, true);
@@ -371,7 +371,7 @@ public class MainPage : MonoBehaviour
             });
             // On a false return the level is restarted straight away instead of waiting for the
             // callback.
-            if (!isComplied)
+            if (!hasAds)
             {
                 SingleMono<ClientApp>.GetInstance().m_kGameControler.InitGame(ClientApp.CurrentLevelID, true);
                 SingleMono<ClientApp>.GetInstance().m_kGameControler.ShowDanTongGo(true);
